@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class ScorerTimeHUD : MonoBehaviour
+{
+	public float timeMatch;
+	public int minutes;
+	public int seconds;
+	public float TRANSFORM_TIME = 1;  
+
+	private InGameState_Script inGame;
+	
+	// Use this for initialization
+	void Start ()
+	{
+		InGameState_Script.gameTime = 0;
+		inGame = FindObjectOfType( typeof( InGameState_Script ) ) as InGameState_Script; 
+	}
+	
+	void Update()
+	{
+		timeMatch += Time.deltaTime*TRANSFORM_TIME;
+		int totalMinutes = (int) (timeMatch * 100);
+		minutes = totalMinutes/6000;
+		seconds = (totalMinutes%6000)/100;
+
+		InGameState_Script.gameTime=minutes;
+		
+	}
+}

@@ -1,0 +1,19 @@
+public enum Area
+{
+    Top,
+    Left,
+    Right,
+    Normal,
+    CornerLeft,
+    CornerRight,
+    None
+}
+
+public enum DirectionFlick
+{
+    Left,
+    Right,
+    Both
+}
+
+public delegate void GoalEvent(bool isGoal, Area area);

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class TestingScript : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		GameObject.FindGameObjectWithTag("Player").gameObject.SetActive(false);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+
+public class Timer : MonoBehaviour
+{
+	public static float timer = 199.0f;
+	
+	void Start()
+	{
+		int currentDifficultyLevelForOnelup = ControllerScript.CURRENT_PLAYING_LEVEL+ (ControllerScript.CURRENT_PLAYING_EPISODE-1)* Constants.TOTAL_NUMBER_OF_LEVELS_PER_EPISODE;
+		timer = LevelInstatination.levelsArray[currentDifficultyLevelForOnelup].levelTime +2;
+	}
+	
+	void Update()
+	{
+		if(  Input.GetKey(KeyCode.A)){
+			timer = 2;
+		}
+		if (Time.timeScale == 0.0f) {
+			return;		
+		}
+
+		timer -= Time.deltaTime;
+
+		if( timer <=0 && !ControllerScript.isGameEnd)
+		{
+			if (Application.loadedLevelName.Equals ("3.GoalKeeper")) {
+				if (GameManager.instance.targetRemaining != 0 || GameManager.instance.goalsRemaining != 0 ) {
+					AchievmentHandlingManager.isLevelAchievementUnlock ();
+					ControllerScript.CURRENT_PLAYING_LEVEL++; 
+					if (ControllerScript.getMaximumUnlockLevel () < ControllerScript.CURRENT_PLAYING_LEVEL && ControllerScript.CURRENT_PLAYING_LEVEL <= 100) {
+						ControllerScript.setMaximumUnlockLevel (ControllerScript.CURRENT_PLAYING_LEVEL);
+					}
+					Debug.Log ("1. time over");
+
+					GameManager.instance.LevelComplete ();
+					GameManager.instance.SaveCoins ();
+				
+
+					gameObject.SetActive (false);
+
+				} else {
+					GameManager.instance.displaySummaryDilog ();
+				}
+
+			} else {  
+				GameManager.instance.displaySummaryDilog ();
+			}
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class idelStanigRandomAnimationCall : MonoBehaviour {
+
+    public string[] animatorParameters;
+    int no;
+    Animator anim;
+	void Start () {
+
+        no = Random.Range(0, animatorParameters.Length);
+        anim = gameObject.GetComponent<Animator>();
+        anim.SetBool(animatorParameters[no], true);
+
+	
+	}
+
+    void OnEnable()
+    {
+        no = Random.Range(0, animatorParameters.Length);
+        anim = gameObject.GetComponent<Animator>();
+        anim.SetBool(animatorParameters[no], true);
+    }
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
