@@ -2,17 +2,6 @@ using UnityEngine;
 using Assets.Plugins.SmartLevelsMap.Scripts;
 using UnityEngine.UI;
 
-public enum Area 
-	{
-		Top,
-		Bottom,
-		Left,
-		Right,
-		CornerLeft,
-		CornerRight
-	}
-
-
 	public class GameManager : MonoBehaviour 
 	{
 

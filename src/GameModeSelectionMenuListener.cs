@@ -16,7 +16,7 @@ public class GameModeSelectionMenuListener : MonoBehaviour {
 			if(canvasForAd != null){
 				// Ads are triggered by moving the shared state to playing and telling the
 				// AdManager on the object tagged UI.
-				Constants.currentState = Constants.States.OnPlaying;
+				AdConstants.currentState = AdConstants.States.OnPlaying;
 				canvasForAd.GetComponent<AdManager>().ChangeState();
 			}
 		}

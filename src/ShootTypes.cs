@@ -1,6 +1,7 @@
 public enum Area
 {
     Top,
+    Bottom,
     Left,
     Right,
     Normal,
