@@ -59,6 +59,7 @@ namespace UnityEngine
 
 		internal static void Activation(GameObject go, bool active)
 		{
+			if (active && building != null) return;
 			foreach (var t in go.transform.Subtree())
 			{
 				if (!t.gameObject.activeInHierarchy && active) continue;
@@ -89,8 +90,9 @@ namespace UnityEngine
 		{
 			var go = original as GameObject;
 			if (go == null) return original.Clone();
-			if (go.prefab != null) return Build(go.prefab);
-			return Build(() => Copy(go, null));
+			var copy = go.prefab != null ? Build(go.prefab) : Build(() => Copy(go, null));
+			copy.name = go.name + "(Clone)";
+			return copy;
 		}
 
 		static GameObject Copy(GameObject go, Transform parent)
@@ -121,6 +123,19 @@ namespace UnityEngine
 		}
 
 		public static void Load(object scene) { pendingScene = scene; }
+
+		/// <summary>Destroys every object, as when the player stops, and starts time again.</summary>
+		public static void Reset()
+		{
+			foreach (var go in Live().Where(g => g.transform.parent == null)) Remove(go);
+			invokes.Clear();
+			coroutines.Clear();
+			destroyQueue.Clear();
+			pendingScene = null;
+			Time.timeScale = 1;
+			Time.time = 0;
+			quit = false;
+		}
 
 		static IEnumerable<MonoBehaviour> Running()
 		{
@@ -154,8 +169,8 @@ namespace UnityEngine
 
 		static void Remove(Object o)
 		{
-			if (o.destroyed) return;
 			var go = o as GameObject;
+			if (o.destroyed || go?.prefab != null) return;
 			if (go == null)
 			{
 				var c = (Component)o;
