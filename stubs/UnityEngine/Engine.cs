@@ -81,7 +81,13 @@ namespace UnityEngine
 				if (m == null) continue;
 				var args = m.GetParameters().Length == 0 ? null : new[] { value };
 				try { return m.Invoke(m.IsStatic ? null : target, args); }
-				catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+				catch (TargetInvocationException e)
+				{
+					// As in Unity, a script's exception is logged and the game goes on.
+					var error = e.InnerException;
+					Debug.Log(error.GetType().Name + ": " + error.Message + " (" + target.GetType().Name + "." + method + ") " + error.StackTrace?.Split('\n')[0].Trim());
+					return null;
+				}
 			}
 			return null;
 		}
