@@ -18,6 +18,7 @@ public static partial class Host
 		{
 			var menu = Menu<MainMenuListener>("MainMenu");
 			menu.loadingScreen = Obj("LoadingScreen", menu.transform);
+			Add<OldMenus>("OldMenus", menu.transform.root);
 			return menu.transform.root.gameObject;
 		});
 		Engine.Prefab("Menus/ChangePlayerMenu", () =>
@@ -35,7 +36,7 @@ public static partial class Host
 			menu.goalPack = Pack("GoalPack", menu.transform);
 			menu.footballTexures = Art<Texture>("football", 3);
 			menu.grassTextures = Art<Texture>("grass", 3);
-			menu.goalTextures = Art<Texture>("goal", 3);
+			menu.goalTextures = Art<Texture>("net", 3);
 			return menu.transform.root.gameObject;
 		});
 		Engine.Prefab("Menus/PlayerSelectionMenu", () => Menu<PlayerSelectionMenuListener>("PlayerSelectionMenu").transform.root.gameObject);
@@ -122,5 +123,25 @@ public static partial class Host
 		var pack = Obj(name, parent);
 		foreach (var item in Enumerable.Range(1, 3)) Add<LockManager>("Lock", Obj(item.ToString(), pack.transform).transform);
 		return pack;
+	}
+}
+
+/// <summary>
+/// The host's way into the old menus (J16), which no code of src/ opens from the main menu:
+/// Open does what their own buttons do (the menu from Resources, this one closed); Environment sets
+/// MenuManager.state, which MenuManager reads when MenuScene loads.
+/// </summary>
+public class OldMenus : MonoBehaviour
+{
+	public void Open(string menu)
+	{
+		Instantiate(Resources.Load("Menus/" + menu));
+		Destroy(transform.root.gameObject);
+	}
+
+	public void Environment()
+	{
+		MenuManager.state = MenuManager.menuState.ENVIRONMENT_MENU;
+		Application.LoadLevel("MenuScene");
 	}
 }

@@ -9,7 +9,6 @@ public class StarManager : MonoBehaviour {
 	// Use this for initialization
 		void Start () 
 		{
-		Stars = new GameObject[3];
 		ManageStars ();
 
 		}

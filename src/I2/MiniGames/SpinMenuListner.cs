@@ -68,6 +68,7 @@ namespace I2.MiniGames {
 		}
 		void OpenBuyPanel(){
 			notEnoughCoins.SetActive(false);
+			buyPanel.SetActive(true);
 		}
 
 		public void EarnCoinsByVideo(){
