@@ -49,12 +49,6 @@ public class MainMenuHandler : MonoBehaviour
 
         }
 
-        if (back)
-        {
-            MainMenu.SetActive(false);
-            StoryPanel.SetActive(true);
-            back = false;
-        }
         if (PlayerPrefs.GetInt("music") == 0)
         {
             musicOf.SetActive(false);
@@ -103,12 +97,18 @@ public class MainMenuHandler : MonoBehaviour
             {
                 Boys[PlayerPrefs.GetInt("selectedPlayer") - 1].SetActive(true);
                 Girls[PlayerPrefs.GetInt("SelectedMate")-1].SetActive(true);
-                Boys[PlayerPrefs.GetInt("selectedPlayer") - 1].transform.position = MateTransform.position;
-                Girls[PlayerPrefs.GetInt("SelectedMate")-1].transform.position = MyTransform.position;
+                Boys[PlayerPrefs.GetInt("selectedPlayer") - 1].transform.position = MyTransform.position;
+                Girls[PlayerPrefs.GetInt("SelectedMate")-1].transform.position = MateTransform.position;
 
             }
             AvatarSelection.SetActive(false);
             MainMenu.SetActive(true);
+        }
+        if (back)
+        {
+            MainMenu.SetActive(false);
+            StoryPanel.SetActive(true);
+            back = false;
         }
     }
     // Update is called once per frame

@@ -19,10 +19,11 @@ public class audioScript : MonoBehaviour {
     {
         DontDestroyOnLoad(transform.gameObject);
        
-        if (PlayerPrefs.GetInt("Music") == 0)
+        if (PlayerPrefs.GetInt("music") == 0)
         {
             if (!Music.GetComponent<AudioSource>().clip)
             {
+                playmusic();
 
             }
           
@@ -33,11 +34,16 @@ public class audioScript : MonoBehaviour {
     }
 
 
+    void OnLevelWasLoaded(int level)
+    {
+        playmusic();
+    }
+
     void playmusic()
     {
 
 
-        if (PlayerPrefs.GetInt("Music") == 0)
+        if (PlayerPrefs.GetInt("music") == 0)
         {
 
             if (Application.loadedLevelName.Equals("MenuScene"))
