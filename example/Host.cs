@@ -54,7 +54,7 @@ public static partial class Host
 		else repeats++;
 	}
 
-	static void Flush()
+	public static void Flush()
 	{
 		if (repeats > 0) Console.WriteLine("  (" + repeats + " lines said again)");
 		repeats = 0;

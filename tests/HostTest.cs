@@ -29,7 +29,7 @@ public abstract class HostTest : IDisposable
 	protected string Do(params string[] commands)
 	{
 		var start = output.GetStringBuilder().Length;
-		foreach (var command in commands) Host.Do(command);
+		foreach (var command in commands) { Host.Do(command); Host.Flush(); }
 		return output.ToString().Substring(start);
 	}
 
