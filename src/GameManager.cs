@@ -325,7 +325,7 @@ using UnityEngine.UI;
 			if(Application.loadedLevelName.Equals("3.GoalKeeper"))
 			{
 				score += 1000;
-				scoreValue = score;
+				scoreValue = 1000;
 				HUDManagerScript.instance.showReward();
 			}
 			Constants.consectiveLevelsCleared = 0;
@@ -460,7 +460,7 @@ using UnityEngine.UI;
 					if(Application.loadedLevelName.Equals("3.GoalKeeper"))
 					{
 						score += 1000;
-						scoreValue = score;
+						scoreValue = 1000;
 						HUDManagerScript.instance.showReward();
 						HUDManagerScript.instance.updateScore ();
 

@@ -32,7 +32,7 @@ public class Timer : MonoBehaviour
 					}
 					Debug.Log ("1. time over");
 
-					GameManager.instance.LevelComplete ();
+					HUDManagerScript.instance.ShowLevelComplete ();
 					GameManager.instance.SaveCoins ();
 				
 
