@@ -53,6 +53,7 @@ public class LevelTests : HostTest
 		Assert.Contains("ScoreText \"2200\"", shown);
 		Assert.Contains("LevelNumberComplete \"Level 1\"", shown);
 		Assert.Contains("Star3", shown);
+		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal(2, ControllerScript.getMaximumUnlockLevel());
 		Assert.Equal(3, ControllerScript.getLevelStars(1));
 		Assert.Equal(3, PlayerPrefs.GetInt("MapLevelStars_1"));
