@@ -68,6 +68,7 @@ public static partial class Host
 
 	public static void Do(string line)
 	{
+		said.Clear();
 		var words = line.Trim().Split(new[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return;
 		Func<int, float> number = i => float.Parse(words[i], CultureInfo.InvariantCulture);
@@ -108,6 +109,9 @@ public static partial class Host
 			case "prefs":
 				foreach (var p in PlayerPrefs.All()) Console.WriteLine(p.Key + " = " + p.Value);
 				return;
+			case "open":
+				UnityEngine.Object.Instantiate(Resources.Load(words[1]));
+				break;
 			case "quit":
 				Application.Quit();
 				return;

@@ -74,6 +74,7 @@ public class ShopScript : MonoBehaviour {
 		if(PlayerPrefs.GetInt("ball"+i) == 0){
 			
 			if(ControllerScript.getCoins() >= GameConstants.ballPrice[i]){
+				ControllerScript.updateCoins(ControllerScript.getCoins() - GameConstants.ballPrice[i]);
 				PlayerPrefs.SetInt("ball"+i, 1);
 				PlayerPrefs.SetInt("ballPurchased", 1);
 				PlayerPrefs.SetInt("selectedBall", i);
