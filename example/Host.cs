@@ -54,7 +54,7 @@ public static partial class Host
 		else repeats++;
 	}
 
-	public static void Flush()
+	static void Flush()
 	{
 		if (repeats > 0) Console.WriteLine("  (" + repeats + " lines said again)");
 		repeats = 0;
@@ -109,6 +109,9 @@ public static partial class Host
 			case "prefs":
 				foreach (var p in PlayerPrefs.All()) Console.WriteLine(p.Key + " = " + p.Value);
 				return;
+			case "open":
+				UnityEngine.Object.Instantiate(Resources.Load(words[1]));
+				break;
 			case "quit":
 				Application.Quit();
 				return;
