@@ -68,7 +68,8 @@ public static partial class Host
 
 	public static void Do(string line)
 	{
-		Flush();
+		said.Clear();
+		repeats = 0;
 		var words = line.Trim().Split(new[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return;
 		Func<int, float> number = i => float.Parse(words[i], CultureInfo.InvariantCulture);
