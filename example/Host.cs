@@ -110,9 +110,6 @@ public static partial class Host
 			case "prefs":
 				foreach (var p in PlayerPrefs.All()) Console.WriteLine(p.Key + " = " + p.Value);
 				return;
-			case "open":
-				UnityEngine.Object.Instantiate(Resources.Load(words[1]));
-				break;
 			case "quit":
 				Application.Quit();
 				return;
@@ -120,6 +117,7 @@ public static partial class Host
 				Print("unknown command: " + words[0]);
 				return;
 		}
+		Engine.EndOfFrame();
 		Engine.Frame();
 	}
 

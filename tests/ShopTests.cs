@@ -97,7 +97,8 @@ public class ShopTests : HostTest
 		Do("send IOS_StoreKitManagerScript RestoreSuccessfull x");
 		Assert.False(ControllerScript.shouldDisplayAds());
 
-		Do("send MenuListener closeButtonClicked", "open Dialogues/GetCoinsDialogue", "send GetCoinsDIalogScript GetCoinsButtonClicked",
+		Do("send MenuListener closeButtonClicked", "send OldMenus Open GameModeSelectionMenu", "send MenuListener EasyCoinsButtonClicked",
+			"send GetCoinsDIalogScript GetCoinsButtonClicked",
 			"send MenuListener Coins250ButtonClicked", "send IOS_StoreKitManagerScript InAppSuccessfull com.realfootball.coins250");
 		Assert.Equal(300, ControllerScript.getCoins());
 	}

@@ -167,10 +167,16 @@ namespace UnityEngine
 				else if (c.resumeAt <= Time.time) Step(c);
 			}
 			foreach (var b in Running()) if (b.started) Call(b, "LateUpdate", null);
+			EndOfFrame();
+			Input.Next();
+		}
+
+		/// <summary>The frame's end: what was destroyed goes, a scene asked for is loaded.</summary>
+		public static void EndOfFrame()
+		{
 			foreach (var o in destroyQueue.ToArray()) Remove(o);
 			destroyQueue.Clear();
 			if (pendingScene != null) LoadNow();
-			Input.Next();
 		}
 
 		static void Remove(Object o)
