@@ -182,9 +182,11 @@ public static partial class Host
 			else if (c is AudioSource a) line += " audio " + (a.enabled ? "on" : "off") + " " + a.clip + (a.isPlaying ? " playing" : "");
 			else if (c is Animator an && an.bools.Count > 0) line += " animator" + (an.enabled ? "" : " off") + " " + string.Join(",", an.bools.Select(b => b.Key + "=" + b.Value));
 			else if (c is ConstantForce f) line += " force " + f.force;
+			else if (c is Animation clip && clip.playing != null) line += " playing " + clip.playing;
 		}
 		if (t.localPosition != Vector3.zero) line += " at " + t.localPosition;
 		if (t.rotation.eulerAngles != Vector3.zero) line += " turned " + t.rotation.eulerAngles;
+		if (t.localScale != Vector3.one) line += " size " + t.localScale;
 		Console.WriteLine(line);
 		for (int i = 0; i < t.childCount; i++) if (t.GetChild(i).gameObject.activeSelf) Show(t.GetChild(i), indent + "  ");
 	}

@@ -36,7 +36,8 @@ public class ShootRecord : MonoBehaviour
 {
 	public static ShootRecord share;
 	public Vector3 posBallReplay;
-	public bool shouldReplay;
+	bool replay;
+	public bool shouldReplay { get { return replay; } set { replay = value; Debug.Log("ShootRecord: shot replay " + (value ? "on" : "off")); } }
 	void Awake() { share = this; }
 }
 
@@ -59,8 +60,8 @@ public class GoalKeeperRecord : MonoBehaviour
 	public static GoalKeeperRecord share;
 	public bool replaying;
 	void Awake() { share = this; }
-	public void Replay() { replaying = true; }
-	public void StopReplay() { replaying = false; }
+	public void Replay() { replaying = true; Debug.Log("GoalKeeperRecord: keeper replay on"); }
+	public void StopReplay() { replaying = false; Debug.Log("GoalKeeperRecord: keeper replay off"); }
 }
 
 public class BallNewScript : MonoBehaviour
@@ -85,10 +86,12 @@ public class SimpleTouchPad : MonoBehaviour
 
 public class Sphere : MonoBehaviour
 {
-	public bool pressiPhonePassButton;
+	bool pass;
+	public bool pressiPhonePassButton { get { return pass; } set { if (pass != value) Debug.Log("Sphere: pass button " + (value ? "pressed" : "released")); pass = value; } }
 }
 
 public class InGameState_Script : MonoBehaviour
 {
-	public static int gameTime;
+	static int time;
+	public static int gameTime { get { return time; } set { if (time != value) Debug.Log("InGameState_Script: game time " + value + " min"); time = value; } }
 }
