@@ -89,6 +89,8 @@ public class InLevelTests : HostTest
 		Do("run 0.1");
 		Assert.NotEqual(x, target.position.x);
 		Assert.True(Find("Hurdle1") && !Find("Hurdle2"));
+		var idle = Engine.Live().First(g => g.GetComponent<idelStanigRandomAnimationCall>() != null).GetComponent<Animator>();
+		Assert.Contains(idle.bools, b => b.Key.StartsWith("idle") && b.Value);
 	}
 
 	[Fact]
