@@ -10,10 +10,8 @@ public static partial class Host
 		var ball = Obj("BallDisable", null, "BallDisable");
 		ball.AddComponent<ConstantForce>().enabled = false;
 		ball.AddComponent<BoxCollider>();
-		// The summaries hold time still while shown, as the game's panels do (stoptime), and let it
-		// run again once their Play button has removed them.
-		Add<ClockSummaryMenu>("ClockSummaryMenu", Add<stoptime>("ClockSummary").transform);
-		Add<KnockOutSummerymenu>("KnockOutSummerymenu", Add<stoptime>("KnockOutSummary").transform);
+		Add<ClockSummaryMenu>("ClockSummaryMenu", Obj("ClockSummary").transform);
+		Add<KnockOutSummerymenu>("KnockOutSummerymenu", Obj("KnockOutSummary").transform);
 
 		// The shooting kit and its replay.
 		var kit = Obj("ShootingKit");
