@@ -208,6 +208,7 @@ public class LevelTests : HostTest
 		Assert.False(Active("KnockOutSummary"));
 		Do("send ClockSummaryMenu PlayButton");
 		Assert.False(Active("ClockSummary"));
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
