@@ -23,6 +23,8 @@ public static partial class Host
 			catch (Exception e) { Print("error: " + e.GetBaseException().Message); }
 			Flush();
 		}
+		// The end of input closes the game, which saves PlayerPrefs as Unity does on quit.
+		if (!Engine.quit) Application.Quit();
 		Flush();
 	}
 
