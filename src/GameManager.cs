@@ -364,7 +364,7 @@ using UnityEngine.UI;
 		{
 			// The HUD counter shows shots left on normal levels and whole seconds left on timed
 			// levels. The cast truncates, so 4.9 shows as 4.
-			if(!LevelInstatination.levelsArray [ControllerScript.CURRENT_PLAYING_LEVEL].isTimeEnabled)
+			if(!isTimeLevel)
 			{
 				secondsShots.text = hitsRemaining.ToString ();
 			}

@@ -14,6 +14,7 @@ public class SelectAvatar : MonoBehaviour {
 	public  Transform myTransform;
 
 	void OnEnable() {
+		index = 0;
 		for(int i=0;i<boys.Length;i++ )
 		{
 			boys[i].transform.position = myTransform.position;

@@ -21,7 +21,7 @@ public class Timer : MonoBehaviour
 
 		timer -= Time.deltaTime;
 
-		if( timer <=0 && !ControllerScript.isGameEnd)
+		if( timer <=0 && !GameManager.instance.isLevelOver)
 		{
 			if (Application.loadedLevelName.Equals ("3.GoalKeeper")) {
 				if (GameManager.instance.targetRemaining != 0 || GameManager.instance.goalsRemaining != 0 ) {

@@ -104,6 +104,12 @@ public class LevelTests : HostTest
 		Assert.Contains("ScoreOnComplete \"2000\"", shown);
 		Assert.Equal(2, ControllerScript.getLevelStars(12));
 		Assert.False(Active("Timer"));
+
+		Do("send GameManager HomeButton", "run 1");
+		Play(12, 13);
+		for (int i = 0; i < 20; i++) Do("shot miss");
+		Assert.DoesNotContain("time over", Do("run 35"));
+		Assert.Equal(13, ControllerScript.getMaximumUnlockLevel());
 	}
 
 	[Fact]
@@ -228,5 +234,12 @@ public class LevelTests : HostTest
 		Do("send PauseMenuListener mainMenuButtonClicked", "run 1");
 		Assert.Equal("MenuScene", Application.loadedLevelName);
 		Assert.Equal(1f, Time.timeScale);
+
+		ControllerScript.CURRENT_PLAYING_LEVEL = 102;
+		ControllerScript.LoadGamePlayScene();
+		Do("run 2", "send GameManager StartGameplay");
+		shown = Do("shot wide", "shot wide", "shot wide", "shot wide", "shot wide", "run 2", "show");
+		Assert.Contains("LevelNumberComplete \"Challenge\"", shown);
+		Assert.DoesNotContain("Exception", shown);
 	}
 }

@@ -34,6 +34,9 @@ public class MenuTests : HostTest
 		Assert.Contains("Girl2 at (2.0, 0.0, 0.0)", show);
 		Assert.Contains("FemaleIcon", show);
 		Assert.True(Shown("TopBar"));
+		Do("send MainMenuHandler BtnController CharSelection");
+		Do(Boy3WithGirl2);
+		Assert.Contains("Player : 0", Do("send MainMenuHandler BtnController CharSelection", "send MainMenuHandler BtnController girl", "send SelectAvatar Next"));
 	}
 
 	[Fact]
