@@ -25,9 +25,8 @@ public class AdCamera : MonoBehaviour
 		if (currentTranslation != translationAmount)
 		{
 			currentTranslation = translationAmount;
-			// Steps a fixed 5 degrees only when the value changes; Mathf.Sign(0) is 1, so
-			// releasing also steps.
-			transform.RotateAround(point, new Vector3(0.0f, 1.0f, 0.0f), (5)*Mathf.Sign(direction.y));
+			// Steps a fixed 5 degrees only when the value changes; releasing (0) doesn't step.
+			if (direction.y != 0) transform.RotateAround(point, new Vector3(0.0f, 1.0f, 0.0f), (5)*Mathf.Sign(direction.y));
 		}
 	}
 }

@@ -19,6 +19,7 @@ public class ClockSummaryMenu : MonoBehaviour {
 
 	public void PlayButton()
 	{
+		enabled = false;
 		Time.timeScale = 1;
 
 		Destroy ( gameObject.transform.parent.gameObject );

@@ -48,7 +48,7 @@ public class EpisodeMenuListener : MonoBehaviour {
 		} else {
 			requredCoins = 200;
 			// Shortfall is the gap between coins and price, e.g. 150 coins against 200 gives 50.
-			GetCoinsDIalogScript.requiredCoins = Mathf.Abs (ControllerScript.getCoins () - requredCoins);
+			GetCoinsDIalogScript.requiredCoins = Mathf.Max (requredCoins - ControllerScript.getCoins (), 0);
 
 			displayLockedDoalog (requredCoins);
 		}
@@ -62,7 +62,7 @@ public class EpisodeMenuListener : MonoBehaviour {
 			openLevelMenu ();
 		} else {
 			requredCoins = 400;
-			GetCoinsDIalogScript.requiredCoins = Mathf.Abs (ControllerScript.getCoins () - requredCoins);
+			GetCoinsDIalogScript.requiredCoins = Mathf.Max (requredCoins - ControllerScript.getCoins (), 0);
 			displayLockedDoalog (requredCoins);
 		}
 	}

@@ -522,9 +522,9 @@ using UnityEngine.UI;
 
 
 				// When replacing a loaded level on the newest episode, the next level is unlocked
-				// if it directly follows the highest unlocked one. SaveCoins then banks the
+				// if it directly follows the highest unlocked one, up to level 100. SaveCoins then banks the
 				// outgoing level's score.
-				if(ControllerScript.CURRENT_PLAYING_EPISODE == ControllerScript.getMaximumUnlockEpisode() && ControllerScript.CURRENT_PLAYING_LEVEL-1 == ControllerScript.getMaximumUnlockLevel())
+				if(ControllerScript.CURRENT_PLAYING_EPISODE == ControllerScript.getMaximumUnlockEpisode() && ControllerScript.CURRENT_PLAYING_LEVEL-1 == ControllerScript.getMaximumUnlockLevel() && ControllerScript.CURRENT_PLAYING_LEVEL <= 100)
 				{
 					ControllerScript.setMaximumUnlockLevel(ControllerScript.getMaximumUnlockLevel() + 1);
 				}

@@ -249,7 +249,7 @@ public class HUDManagerScript : MonoBehaviour
 		}
 
 		ControllerScript.MAXIMUM_LEVEL_STAR = starValue + 1;
-		ControllerScript.updateTotalStars (ControllerScript.getTotalStars () + ControllerScript.MAXIMUM_LEVEL_STAR);
+		ControllerScript.updateTotalStars (ControllerScript.getTotalStars () + Mathf.Max (ControllerScript.MAXIMUM_LEVEL_STAR - ControllerScript.getLevelStars (ControllerScript.CURRENT_PLAYING_LEVEL - 1), 0));
 		if (ControllerScript.getLevelStars (ControllerScript.CURRENT_PLAYING_LEVEL - 1) < starValue + 1) {
 			ControllerScript.saveLevelStars (ControllerScript.CURRENT_PLAYING_LEVEL - 1, starValue + 1);
 		}

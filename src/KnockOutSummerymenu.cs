@@ -24,6 +24,7 @@ public class KnockOutSummerymenu : MonoBehaviour {
 	{
 		Instantiate ( Resources.Load ( "WindWall"  ) );
 	
+		enabled = false;
 		Time.timeScale = 1;
 		
 		Destroy ( gameObject.transform.parent.gameObject );

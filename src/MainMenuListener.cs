@@ -45,9 +45,8 @@ public class MainMenuListener : MonoBehaviour {
 		Debug.Log(Application.systemLanguage);
 		
 		
-		// The last entry of GameConstants.lang is never checked. When several entries match, the
-		// highest matching index is stored.
-		for (int i=0; i<GameConstants.lang.Length-1; i++) {
+		// When several entries match, the highest matching index is stored.
+		for (int i=0; i<GameConstants.lang.Length; i++) {
 			
 			if(Application.systemLanguage.ToString().ToLower () == GameConstants.lang[i].ToString().ToLower ())
 			{

@@ -14,7 +14,7 @@ public class PlayerSelectionMenuListener : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Both options store the current gender field, so it must already hold the choice.
+	/// Stores the gender field, which each option sets first.
 	/// </summary>
 	public void setGender()
 	{
@@ -23,11 +23,13 @@ public class PlayerSelectionMenuListener : MonoBehaviour {
 
 	public void option1Clicked()
 	{
+		gender = "1";
 		setGender ();
 	}
 
 	public void option2Clicked()
 	{
+		gender = "2";
 		setGender ();
 	}
 

@@ -42,6 +42,7 @@ public class SummaryDialogScript : MonoBehaviour {
 		GameObject.FindGameObjectWithTag ( "UI" ).GetComponent < AdManager >().ChangeState ();
 		resultCoins = GameManager.addedCoins;
 		float score = GameManager.instance.score;
+		TargetScore = GameConstants.targetScore [ Constants.ClockModeLevel - 1 ];
 	}
 
 

@@ -77,7 +77,7 @@ public class audioScript : MonoBehaviour {
                     Music.GetComponent<AudioSource>().clip = snow;
                     Music.GetComponent<AudioSource>().loop = true;
                 }
-                if (PlayerPrefs.GetInt("Mode") == 2)
+                if (PlayerPrefs.GetInt("Mode") == 4)
                 {
 
                     Music.GetComponent<AudioSource>().clip = Stadium;

@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -19,11 +20,11 @@ public class coupleLevelManager : MonoBehaviour {
     public GameObject startBar;
     public Text SwipeText;
     public GameObject toutorialImage;
-    void spawn()
+    IEnumerator spawn()
     {
        
         check = true;
-        new WaitForSeconds(2);
+        yield return new WaitForSeconds(2);
         toutorial = Instantiate(toutorial1);
         toutorial.transform.parent = canvas.transform;
     }
@@ -143,7 +144,7 @@ public class coupleLevelManager : MonoBehaviour {
             if (ModePref == 1 && ControllerScript.CURRENT_PLAYING_LEVEL == 1 && GameManager.instance.Goals > 0)
             {
                 Destroy(toutorial.gameObject);
-                spawn();
+                StartCoroutine(spawn());
 
             }
         }

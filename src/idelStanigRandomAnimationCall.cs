@@ -7,6 +7,7 @@ public class idelStanigRandomAnimationCall : MonoBehaviour {
     Animator anim;
 	void Start () {
 
+        if (anim) anim.SetBool(animatorParameters[no], false);
         no = Random.Range(0, animatorParameters.Length);
         anim = gameObject.GetComponent<Animator>();
         anim.SetBool(animatorParameters[no], true);
@@ -16,6 +17,7 @@ public class idelStanigRandomAnimationCall : MonoBehaviour {
 
     void OnEnable()
     {
+        if (anim) anim.SetBool(animatorParameters[no], false);
         no = Random.Range(0, animatorParameters.Length);
         anim = gameObject.GetComponent<Animator>();
         anim.SetBool(animatorParameters[no], true);

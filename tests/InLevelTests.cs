@@ -129,9 +129,9 @@ public class InLevelTests : HostTest
 
 		var camera = Find("AdCamera").transform;
 		Do("drag 0 0 0 100", "run 0.1");
-		Assert.Equal(10, System.Math.Round(camera.rotation.eulerAngles.y));
+		Assert.Equal(5, System.Math.Round(camera.rotation.eulerAngles.y));
 		Do("drag 0 0 0 -100", "run 0.1");
-		Assert.Equal(10, System.Math.Round(camera.rotation.eulerAngles.y));
+		Assert.Equal(0, System.Math.Round(camera.rotation.eulerAngles.y));
 
 		var output = Do("drag 300 100 200 100", "run 0.02");
 		Assert.Contains("clamped force:70", output);

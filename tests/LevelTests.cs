@@ -151,6 +151,8 @@ public class LevelTests : HostTest
 		Do("send GameManager restartComplete", "run 1");
 		Assert.Equal("1.Shoot", Application.loadedLevelName);
 		Assert.Equal(1, ControllerScript.CURRENT_PLAYING_LEVEL);
+		Do("send GameManager StartGameplay", "shot goal Top", "shot goal Top", "shot goal Top", "send GameManager restartComplete", "run 1");
+		Assert.Equal(4f, ControllerScript.getTotalStars());
 		Do("send GameManager StartGameplay", "shot goal Top", "send GameManager Restart", "run 1");
 		Assert.Equal(0, GameManager.instance.Goals);
 
@@ -176,6 +178,11 @@ public class LevelTests : HostTest
 		Assert.False(Active("RateUsMenu"));
 		Do("send GameManager HomeButton", "run 1");
 		Assert.Equal("MenuScene", Application.loadedLevelName);
+
+		ControllerScript.CURRENT_PLAYING_LEVEL = 1;
+		Do("send OldMenus Open GameModeSelectionMenu", "send MenuListener AgainstClockButtonClicked", "send MenuListener Stadium1ButtonClicked", "run 1");
+		Do("send GameManager StartGameplay", "shot miss", "shot miss", "shot miss", "shot miss", "shot miss", "send SummaryDialogScript SkipLevel", "run 1");
+		Assert.Equal(1, ControllerScript.GetClockLevel());
 	}
 
 	[Fact]
@@ -212,7 +219,8 @@ public class LevelTests : HostTest
 		Do("send KnockOutSummerymenu PlayButton");
 		Assert.True(Active("WindWall(Clone)"));
 		Assert.False(Active("KnockOutSummary"));
-		Do("send ClockSummaryMenu PlayButton");
+		((ClockSummaryMenu)Object.FindObjectOfType(typeof(ClockSummaryMenu))).PlayButton();
+		Engine.Frame();
 		Assert.False(Active("ClockSummary"));
 		Assert.Equal(1f, Time.timeScale);
 	}

@@ -26,8 +26,9 @@ public class MenuPrefabTests : HostTest
 		Assert.Equal(0, ControllerScript.getCoins());
 		Do("send MenuListener SettingsButtonClicked");
 		Assert.True(Shown("Settings(Clone)") && !Shown("MainMenu(Clone)"));
-		Do("send MenuListener closeButtonClicked", "send MenuListener PlayerSelectionButtonClicked");
+		Do("send MenuListener closeButtonClicked", "send MenuListener PlayerSelectionButtonClicked", "send MenuListener option2Clicked");
 		Assert.True(Shown("PlayerSelectionMenu(Clone)"));
+		Assert.Equal("2", GameConstants.getGender());
 		Do("send MenuListener okButton", "send MenuListener clearAllData");
 		Assert.Empty(PlayerPrefs.All());
 		Do("send MenuListener TestButtonClicked", "run 0.1");
@@ -42,9 +43,12 @@ public class MenuPrefabTests : HostTest
 	public void J16_LevelMenuShowsStarsAndPlaysOnlyAnOpenLevel()
 	{
 		ControllerScript.saveLevelStars(1, 2);
-		StartWith(0, 3);
+		StartWith(500, 3);
 		var output = Do("send OldMenus Open ModeSelectionMenu", "send MenuListener LevelButtonClicked", "send MenuListener EpisodeTwoButtonClicked");
 		Assert.True(Shown("GetCoinsDialogue(Clone)") && Shown("EpisodeSelectionMenu(Clone)"));
+		Assert.Equal(0f, GetCoinsDIalogScript.requiredCoins);
+		Do("send GetCoinsDIalogScript cancelButtonClicked", "send MenuListener EpisodeThreeButtonClicked");
+		Assert.Equal(0f, GetCoinsDIalogScript.requiredCoins);
 		output += Do("send GetCoinsDIalogScript cancelButtonClicked", "send MenuListener EpisodeOnceButtonClicked", "run 0.1");
 		Assert.True(Shown("LevelSelectionMenu(Clone)"));
 		Assert.Equal(2, Count("Star1", "Star2", "Star3"));

@@ -90,6 +90,8 @@ namespace UnityEngine
 		public static float Clamp(float value, float min, float max) { return Math.Max(min, Math.Min(max, value)); }
 		public static int Clamp(int value, int min, int max) { return Math.Max(min, Math.Min(max, value)); }
 		public static float Abs(float f) { return Math.Abs(f); }
+		public static float Max(float a, float b) { return Math.Max(a, b); }
+		public static int Max(int a, int b) { return Math.Max(a, b); }
 		public static float Sign(float f) { return f >= 0 ? 1f : -1f; }
 		public static float PingPong(float t, float length)
 		{
