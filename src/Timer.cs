@@ -12,9 +12,11 @@ public class Timer : MonoBehaviour
 	
 	void Update()
 	{
+#if UNITY_EDITOR
 		if(  Input.GetKey(KeyCode.A)){
 			timer = 2;
 		}
+#endif
 		if (Time.timeScale == 0.0f) {
 			return;		
 		}
