@@ -18,7 +18,7 @@ public class defenderScript : MonoBehaviour {
         if (AnimateDedfender)
         {
             anim.SetBool("jump", true);
-            AnimateDedfender = true;
+            AnimateDedfender = false;
         }
 
 	}

@@ -125,7 +125,7 @@ public class InLevelTests : HostTest
 		Assert.Equal("rest", Get<Animation>("Defender1").playing);
 		defenderScript.AnimateDedfender = true;
 		Do("run 0.1");
-		Assert.True(Get<Animator>("Defender2").GetBool("jump"));
+		Assert.True(Get<Animator>("Defender1").GetBool("jump"));
 
 		var camera = Find("AdCamera").transform;
 		Do("drag 0 0 0 100", "run 0.1");
