@@ -14,9 +14,10 @@ public class FPSTest : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		Camera = GameObject.FindGameObjectWithTag("MainCamera");
-		// The Text is added to the object tagged MainCamera. This throws if no object has that
-		// tag.
-		addedText = Camera.AddComponent<UnityEngine.UI.Text> ();
+		// UI is drawn only under a Canvas: the Text stands on a Canvas object under the one tagged
+		// MainCamera. This throws if no object has that tag.
+		addedText = new GameObject ("FPS").AddComponent<Canvas> ().gameObject.AddComponent<UnityEngine.UI.Text> ();
+		addedText.transform.SetParent (Camera.transform, false);
 		Application.targetFrameRate = 60;
 		timeleft = updateInterval ;
 	}

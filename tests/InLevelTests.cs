@@ -145,7 +145,7 @@ public class InLevelTests : HostTest
 
 		Assert.Contains("InGameState_Script: game time 1 min", Do("run 60"));
 		Assert.Equal(1, Get<ScorerTimeHUD>("ScorerTimeHUD").minutes);
-		Assert.Equal("FPS = 50.00", Get<UnityEngine.UI.Text>("MainCamera").text);
+		Assert.Equal("FPS = 50.00", Get<UnityEngine.UI.Text>("FPS").text);
 		Assert.Equal(60, Application.targetFrameRate);
 	}
 

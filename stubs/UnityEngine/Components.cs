@@ -1,5 +1,5 @@
 // Stand-in for Unity's built-in components and assets (renderers, materials, textures, sprites,
-// audio, animation, camera, physics, GUITexture): plain state only, no rendering, sound or physics.
+// audio, animation, camera, physics, Canvas, GUITexture): plain state only, no rendering, sound or physics.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -94,6 +94,10 @@ namespace UnityEngine
 	public class ConstantForce : Behaviour
 	{
 		public Vector3 force;
+	}
+
+	public class Canvas : Behaviour
+	{
 	}
 
 	public class GUITexture : Behaviour

@@ -46,7 +46,7 @@ namespace UnityEngine
 		internal static void Added(Component c)
 		{
 			if (building != null) building.Add(c);
-			else if (c.gameObject.activeInHierarchy) Wake(c as Behaviour);
+			else if (c is Behaviour b && c.gameObject.activeInHierarchy) Wake(b);
 		}
 
 		static void Wake(Behaviour b)
