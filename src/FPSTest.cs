@@ -14,9 +14,10 @@ public class FPSTest : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		Camera = GameObject.FindGameObjectWithTag("MainCamera");
-		// UI is drawn only under a Canvas: the Text stands on a Canvas object under the one tagged
-		// MainCamera. This throws if no object has that tag.
+		// UI is drawn only under a Canvas and with a font: the Text stands on a Canvas object under
+		// the one tagged MainCamera, in the built-in font. This throws if no object has that tag.
 		addedText = new GameObject ("FPS").AddComponent<Canvas> ().gameObject.AddComponent<UnityEngine.UI.Text> ();
+		addedText.font = Resources.GetBuiltinResource<Font> ("Arial.ttf");
 		addedText.transform.SetParent (Camera.transform, false);
 		Application.targetFrameRate = 60;
 		timeleft = updateInterval ;

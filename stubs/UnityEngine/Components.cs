@@ -1,5 +1,5 @@
 // Stand-in for Unity's built-in components and assets (renderers, materials, textures, sprites,
-// audio, animation, camera, physics, Canvas, GUITexture): plain state only, no rendering, sound or physics.
+// fonts, audio, animation, camera, physics, Canvas, GUITexture): plain state only, no rendering, sound or physics.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -8,6 +8,7 @@ namespace UnityEngine
 	public class Texture2D : Texture { }
 	public class Mesh : Object { }
 	public class AudioClip : Object { }
+	public class Font : Object { }
 
 	public class Sprite : Object
 	{
@@ -113,6 +114,7 @@ namespace UnityEngine.UI
 	{
 		public string text = "";
 		public Color color = Color.white;
+		public Font font;
 	}
 
 	public class Image : Behaviour

@@ -45,6 +45,7 @@ namespace UnityEngine
 		/// <summary>A registered path gives its prefab; any other path is art: a blank placeholder.</summary>
 		public static Object Load(string path) { return Load(path, typeof(Texture2D)); }
 		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
+		public static T GetBuiltinResource<T>(string path) where T : Object { return Load<T>(path); }
 		public static Object Load(string path, Type type)
 		{
 			GameObject prefab;
