@@ -26,7 +26,7 @@ public class AdCamera : MonoBehaviour
 		{
 			currentTranslation = translationAmount;
 			// Steps a fixed 5 degrees only when the value changes; releasing (0) doesn't step.
-			if (direction.y != 0) transform.RotateAround(point, new Vector3(0.0f, 1.0f, 0.0f), (5)*Mathf.Sign(direction.y));
+			if (direction.y != 0) transform.RotateAround(point, new Vector3(0.0f, 1.0f, 0.0f), 5 * Mathf.Sign(direction.y));
 		}
 	}
 }

@@ -65,7 +65,7 @@ public class DailyChallengeScript : MonoBehaviour
 			dailyChallengeButton.GetComponent<BoxCollider>().enabled = false;
 		
 			// Example: 5h 40m left gives Hours 5, so unlocking costs 6 stars.
-			starToUnlock = int.Parse(todayDate.Hours.ToString("f0"));
+			starToUnlock = todayDate.Hours;
 			starToUnlock = starToUnlock + 1;
 		}
 	}

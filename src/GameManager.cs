@@ -143,7 +143,7 @@ using UnityEngine.UI;
 			}
 			
 			goalkeeperMaterial.mainTexture =goalkeeperTextures[newTexture];
-			previousTexture = (int)newTexture;
+			previousTexture = newTexture;
 		
 
 			ChangeTextures ();
@@ -601,7 +601,7 @@ using UnityEngine.UI;
 				// Level prefabs are loaded from Resources under "1/LevelN". Levels above 100 load
 				// no prefab, set the "clear" flag for the current mode and show the new-level
 				// panel instead.
-				Instantiate(Resources.Load(1+"/Level"+ControllerScript.CURRENT_PLAYING_LEVEL));
+				Instantiate(Resources.Load("1/Level"+ControllerScript.CURRENT_PLAYING_LEVEL));
 
 			} 
 			else 

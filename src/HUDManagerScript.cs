@@ -219,7 +219,7 @@ public class HUDManagerScript : MonoBehaviour
 		} else {
 			if (isTimeActive) {
 				float currentScore = Mathf.Clamp (GameManager.instance.score, 0, 4000);
-				ratio = ((float)(currentScore) / (float)(1000)) - Mathf.Clamp (((GameManager.instance.Goals + GameManager.instance.targetDestroyed) / 2), 0, 2);
+				ratio = (currentScore / 1000) - Mathf.Clamp (((GameManager.instance.Goals + GameManager.instance.targetDestroyed) / 2), 0, 2);
 
 				ratio = Mathf.Clamp (ratio, 0, 3);
 
@@ -233,7 +233,7 @@ public class HUDManagerScript : MonoBehaviour
 			} else {
 
 				float currentScore = Mathf.Clamp (GameManager.instance.score, 0, 4000);
-				ratio = ((float)(currentScore) / (float)(1000)) - Mathf.Clamp (((GameManager.instance.Goals + GameManager.instance.targetDestroyed) / 2), 0, 2);
+				ratio = (currentScore / 1000) - Mathf.Clamp (((GameManager.instance.Goals + GameManager.instance.targetDestroyed) / 2), 0, 2);
 
 				ratio = Mathf.Clamp (ratio, 0, 3);
 
@@ -276,14 +276,14 @@ public class HUDManagerScript : MonoBehaviour
 		} else {
 			if (isTimeActive) {
 				float currentScore = Mathf.Clamp (GameManager.instance.score, 0, 4000);
-				ratio = ((float)(currentScore) / (float)(1000)) - Mathf.Clamp (((GameManager.instance.Goals + GameManager.instance.targetDestroyed) / 2), 0, 2);
+				ratio = (currentScore / 1000) - Mathf.Clamp (((GameManager.instance.Goals + GameManager.instance.targetDestroyed) / 2), 0, 2);
 
 				ratio = Mathf.Clamp (ratio, 0, 3);
 				starRatio = ratio / 3f;
 			} else {
 
 				float currentScore = Mathf.Clamp (GameManager.instance.score, 0, 4000);
-				ratio = ((float)(currentScore) / (float)(1000)) - Mathf.Clamp (((GameManager.instance.Goals + GameManager.instance.targetDestroyed) / 2), 0, 2);
+				ratio = (currentScore / 1000) - Mathf.Clamp (((GameManager.instance.Goals + GameManager.instance.targetDestroyed) / 2), 0, 2);
 				ratio = Mathf.Clamp (ratio, 0, 3);
 				starRatio = ratio / 3f;
 			}

@@ -6,7 +6,7 @@ public class LockManager : MonoBehaviour {
 		
 		// The category comes from the grandparent's name and the item from the parent's. If the
 		// grandparent matches none of the three words, the lock stays.
-		string name = this.transform.parent.transform.parent.name;
+		string name = this.transform.parent.parent.name;
 		
 		if (name.Contains("Football"))
 		{

@@ -48,7 +48,7 @@ public class MainMenuListener : MonoBehaviour {
 		// When several entries match, the highest matching index is stored.
 		for (int i=0; i<GameConstants.lang.Length; i++) {
 			
-			if(Application.systemLanguage.ToString().ToLower () == GameConstants.lang[i].ToString().ToLower ())
+			if(Application.systemLanguage.ToString().ToLower () == GameConstants.lang[i].ToLower ())
 			{
 				PlayerPrefs.SetInt("MyLanguage", i);
 			}
@@ -95,7 +95,7 @@ public class MainMenuListener : MonoBehaviour {
 
 		Object.Instantiate(Resources.Load("Menus/ChangePlayerMenu"));
 
-		Destroy ((GameObject)this.transform.root.gameObject);
+		Destroy (this.transform.root.gameObject);
 
 	}
 	
@@ -105,7 +105,7 @@ public class MainMenuListener : MonoBehaviour {
 		
 		Object.Instantiate(Resources.Load("Menus/CustomizationMenu"));
 
-		Destroy ((GameObject)this.transform.root.gameObject);
+		Destroy (this.transform.root.gameObject);
 
 	}
 	

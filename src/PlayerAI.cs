@@ -6,8 +6,8 @@ public class PlayerAI : MonoBehaviour
 {
     #region members
     public GameObject Ball1;
-    public static UnityEngine.GameObject PosiotnPoint;
-    public static UnityEngine.Animator anim;
+    public static GameObject PosiotnPoint;
+    public static Animator anim;
     public static bool stop;
     private static bool reset;
     #endregion

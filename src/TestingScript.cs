@@ -4,7 +4,7 @@ public class TestingScript : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		GameObject.FindGameObjectWithTag("Player").gameObject.SetActive(false);
+		GameObject.FindGameObjectWithTag("Player").SetActive(false);
 	}
 	
 	// Update is called once per frame

@@ -102,7 +102,7 @@ public class coupleLevelManager : MonoBehaviour {
         {
 
 
-            for (int i = 0; ((i )  < playerMale.Length); i++)
+            for (int i = 0; i < playerMale.Length; i++)
             {
                 if (PlayerPrefs.GetInt("isMale") == 0)
                 {

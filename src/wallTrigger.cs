@@ -49,7 +49,7 @@ public class wallTrigger : MonoBehaviour
 			HUDManagerScript.instance.WindDirection.SetActive (true);
 
 
-			GameObject windTag = GameObject.FindGameObjectWithTag ("windTag") as GameObject;
+			GameObject windTag = GameObject.FindGameObjectWithTag ("windTag");
 			// Negative angle: the arrow turns 180 and windTag starts 0.35 right, then slides 0.35
 			// left over 2 seconds, ending where it began.
 			if (BallNewScript.angle < 0) {
