@@ -77,13 +77,11 @@ public class DailyChallengeScript : MonoBehaviour
 		
 		if (challengeAccepted) {
 			// newDate is the time of the last LateUpdate, not the moment of the click.
-			String a = Convert.ToString (newDate);
-			PlayerPrefs.SetString ("PlayDate", a);
+			PlayerPrefs.SetString ("PlayDate", Convert.ToString (newDate));
 		}
 
-		int rand = 0;
 		// The upper bound is exclusive, so this picks level 101 or 102.
-		rand = UnityEngine.Random.Range (101, 103);
+		int rand = UnityEngine.Random.Range (101, 103);
 		Debug.Log ("Random Challenges:" + rand);
 		ControllerScript.CURRENT_PLAYING_LEVEL = rand;
 		ControllerScript.LoadGamePlayScene ();
@@ -96,9 +94,7 @@ public class DailyChallengeScript : MonoBehaviour
 			
 			
 			// Moving PlayDate back 25 hours makes the next LateUpdate see at least one whole day.
-			String b = Convert.ToString (DateTime.Parse (stringDate).AddHours (-25));
-			
-			PlayerPrefs.SetString ("PlayDate", b);
+			PlayerPrefs.SetString ("PlayDate", Convert.ToString (DateTime.Parse (stringDate).AddHours (-25)));
 			
 			stringDate = PlayerPrefs.GetString ("PlayDate", "01/01/2000 00:00:00");
 			stringNextDate = PlayerPrefs.GetString ("NextDate", DateTime.Parse (stringDate).AddDays (1).ToString ());

@@ -9,7 +9,6 @@ public class LevelSelectionListener : MonoBehaviour {
 	void Awake(){
 	
 		Debug.Log ("3. MainMenu:" + System.DateTime.Now); 
-		int x = ControllerScript.getMaximumUnlockLevel ();
 
 	}
 

@@ -28,7 +28,6 @@ public class SummaryDialogScript : MonoBehaviour {
 		Constants.WindCheck = false;
 
 		AdConstants.currentState = AdConstants.States.OnPause;
-;
 		Constants.timerTargetAvailable = false; 
 		Constants.randomLevel = 0;
 		Constants.canthrow = true;

@@ -15,9 +15,6 @@ public class hitOther : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		int labelWidth = 3000;
-		int labelHeight = 500;
-
 		if ( Input.GetMouseButtonDown ( 0 ) )
 		{
 			Debug.Log ( Input.mousePosition );
@@ -31,7 +28,6 @@ public class hitOther : MonoBehaviour {
 
 			diff = bPos.x-newPos.x;
 			Debug.Log ( "new position:" + diff );
-			RaycastHit hit;
 				float force = Mathf.Clamp ( diff, -70, 70 );
 				Debug.Log ( "clamped force:" + force );
 				ball.GetComponent < ConstantForce > ().force = new Vector3 ( -( ball.transform.position.x + force ), ball.transform.position.y + force, ball.transform.position.z );

@@ -90,8 +90,6 @@ namespace UnityEngine
 		public GameObject gameObject;
 	}
 
-	public struct RaycastHit { }
-
 	public class ConstantForce : Behaviour
 	{
 		public Vector3 force;
