@@ -58,14 +58,14 @@ public class DailyChallengeScript : MonoBehaviour
 			unlockChallengeButton.SetActive (false);
 		} else {
 				
-			TimeSpan todayDate = nextDate.Subtract (DateTime.Now);
+			TimeSpan timeLeft = nextDate.Subtract (DateTime.Now);
 
 				
 			unlockChallengeButton.SetActive (true);
 			dailyChallengeButton.GetComponent<BoxCollider>().enabled = false;
 		
 			// Example: 5h 40m left gives Hours 5, so unlocking costs 6 stars.
-			starToUnlock = todayDate.Hours;
+			starToUnlock = timeLeft.Hours;
 			starToUnlock = starToUnlock + 1;
 		}
 	}

@@ -19,9 +19,9 @@ public class ScorerTimeHUD : MonoBehaviour
 	void Update()
 	{
 		timeMatch += Time.deltaTime*TRANSFORM_TIME;
-		int totalMinutes = (int) (timeMatch * 100);
-		minutes = totalMinutes/6000;
-		seconds = (totalMinutes%6000)/100;
+		int totalHundredths = (int) (timeMatch * 100);
+		minutes = totalHundredths/6000;
+		seconds = (totalHundredths%6000)/100;
 
 		InGameState_Script.gameTime=minutes;
 		

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class StarManager : MonoBehaviour {
 
-	int x;
+	int starCount;
 
 	public GameObject[] Stars;
 
@@ -16,25 +16,25 @@ public class StarManager : MonoBehaviour {
 	private void ManageStars ()
 	{
 
-		x = ControllerScript.getLevelStars ( int.Parse ( gameObject.transform.parent.name ) );
-		for ( int i = 0 ; i < x ; i++ )
+		starCount = ControllerScript.getLevelStars ( int.Parse ( gameObject.transform.parent.name ) );
+		for ( int i = 0 ; i < starCount ; i++ )
 		{
 			Stars [ i ].gameObject.SetActive ( true ) ;
 			 
 		}
-		if ( x < Stars.Length )
+		if ( starCount < Stars.Length )
 		{
 
-			Stars [ x ].gameObject.SetActive ( false );
-			x = x + 1;
+			Stars [ starCount ].gameObject.SetActive ( false );
+			starCount = starCount + 1;
 
-			if ( x < Stars.Length ) 
+			if ( starCount < Stars.Length ) 
 			{
-				Stars [ x ].gameObject.SetActive ( false );
-				x = x + 1;
-				if ( x < Stars.Length ) {
-					Stars [ x ].gameObject.SetActive ( false );
-					x = x + 1;
+				Stars [ starCount ].gameObject.SetActive ( false );
+				starCount = starCount + 1;
+				if ( starCount < Stars.Length ) {
+					Stars [ starCount ].gameObject.SetActive ( false );
+					starCount = starCount + 1;
 				}
 			}
 		}

@@ -6,8 +6,8 @@ public class Timer : MonoBehaviour
 	
 	void Start()
 	{
-		int currentDifficultyLevelForOnelup = ControllerScript.CURRENT_PLAYING_LEVEL+ (ControllerScript.CURRENT_PLAYING_EPISODE-1)* Constants.TOTAL_NUMBER_OF_LEVELS_PER_EPISODE;
-		timer = LevelInstatination.levelsArray[currentDifficultyLevelForOnelup].levelTime +2;
+		int levelIndex = ControllerScript.CURRENT_PLAYING_LEVEL+ (ControllerScript.CURRENT_PLAYING_EPISODE-1)* Constants.TOTAL_NUMBER_OF_LEVELS_PER_EPISODE;
+		timer = LevelInstatination.levelsArray[levelIndex].levelTime +2;
 	}
 	
 	void Update()

@@ -3,24 +3,24 @@ using UnityEngine;
 public class idelStanigRandomAnimationCall : MonoBehaviour {
 
     public string[] animatorParameters;
-    int no;
+    int parameterIndex;
     Animator anim;
 	void Start () {
 
-        if (anim) anim.SetBool(animatorParameters[no], false);
-        no = Random.Range(0, animatorParameters.Length);
+        if (anim) anim.SetBool(animatorParameters[parameterIndex], false);
+        parameterIndex = Random.Range(0, animatorParameters.Length);
         anim = gameObject.GetComponent<Animator>();
-        anim.SetBool(animatorParameters[no], true);
+        anim.SetBool(animatorParameters[parameterIndex], true);
 
 	
 	}
 
     void OnEnable()
     {
-        if (anim) anim.SetBool(animatorParameters[no], false);
-        no = Random.Range(0, animatorParameters.Length);
+        if (anim) anim.SetBool(animatorParameters[parameterIndex], false);
+        parameterIndex = Random.Range(0, animatorParameters.Length);
         anim = gameObject.GetComponent<Animator>();
-        anim.SetBool(animatorParameters[no], true);
+        anim.SetBool(animatorParameters[parameterIndex], true);
     }
 	
 	// Update is called once per frame
