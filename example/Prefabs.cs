@@ -127,7 +127,7 @@ public static partial class Host
 }
 
 /// <summary>
-/// The host's way into the old menus (J16), which no code of src/ opens from the main menu:
+/// The host's way into the old menus, which no code of src/ opens from the main menu:
 /// Open does what their own buttons do (the menu from Resources, this one closed); Environment sets
 /// MenuManager.state, which MenuManager reads when MenuScene loads.
 /// </summary>

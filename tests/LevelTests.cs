@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J7-J13: levels played through the host's 1.Shoot and 3.GoalKeeper scenes.</summary>
+/// <summary>Levels played through the host's 1.Shoot and 3.GoalKeeper scenes.</summary>
 public class LevelTests : HostTest
 {
 	/// <summary>Makes a profile, opens mode 1's map with levels 1 to open-1 starred, taps the level and closes its description.</summary>

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J16 to J19: the prefab menus that MenuScene's MenuManager opens, run by their buttons.</summary>
+/// <summary>The prefab menus that MenuScene's MenuManager opens, run by their buttons.</summary>
 public class MenuPrefabTests : HostTest
 {
 	static bool Shown(string name) { return GameObject.Find(name); }
